@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using System;
 
@@ -151,6 +150,7 @@ public class AdsManager : MonoBehaviour{
 	
 	// Update is called once per frame
 	void Update () {
+		TimeAd();
 	}
 	
 	

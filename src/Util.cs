@@ -17,11 +17,12 @@ public class Util : UnityEngine.MonoBehaviour {
 		d ("test>>" + data);
 	}
 	/// <summary>
-	/// Logs only the direct children's names and does not descend further.
+	/// Logs the names of all descendants, each child before its own children.
 	/// </summary>
 	public static void Recursive(GameObject parentGameObject){
 		foreach (Transform t in parentGameObject.transform) { 
 			fLog (t.name);
+			Recursive (t.gameObject);
 		}
 	}
 	/// <summary>
@@ -400,9 +401,7 @@ public class Util : UnityEngine.MonoBehaviour {
 					}
 					Text te = UIs[i].GetComponent<Text> ();
 					if(te!=null){
-						// A match at index 0 is not counted. For example, "4.99" is logged but
-						// ".99" alone is not.
-						if(te.text.IndexOf(".99")>0||te.text.IndexOf("视频")>0){
+						if(te.text.IndexOf(".99")>=0||te.text.IndexOf("视频")>=0){
 							fLog(te.text);
 						}
 					}
@@ -434,6 +433,7 @@ public class Util : UnityEngine.MonoBehaviour {
 	}
 
 	public static void d(string msg) {
+		dlog(msg);
 	}
 
 
