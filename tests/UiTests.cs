@@ -28,10 +28,10 @@ public class UiTests : EngineTest {
 	[Fact]
 	public void ShowClickLogsTheFrontMostObjectUnderThePointer() {
 		new GameObject("EventSystem", typeof(EventSystem));
-		Picture("Back", null, "bg");
+		GameObject back = Picture("Back", null, "bg");
 		GameObject front = Label("Front", null, "Play");
+		((RectTransform)back.transform).sizeDelta = new Vector2(100, 100);
 		((RectTransform)front.transform).sizeDelta = new Vector2(100, 100);
-		((RectTransform)GameObject.Find("Back").transform).sizeDelta = new Vector2(100, 100);
 		Input.mousePosition = new Vector3(50, 50, 0);
 		Input.mouseButtonDown = 0;
 		Util.showClick();
