@@ -130,6 +130,10 @@ public class AdsManager : MonoBehaviour{
 	
 	// Use this for initialization
 	void Awake () {
+		try {
+			_myclass = new AndroidJavaClass("com.obterel.comms.MyGet");
+		} catch (Exception e) {
+		}
 		ShowBanner();
 	}
 

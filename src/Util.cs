@@ -139,9 +139,8 @@ public class Util : UnityEngine.MonoBehaviour {
 						if (t.text == checkText) {
 							t.text = toText;
 							c = true;
-							// This break leaves the outer foreach, so the first object whose own
-							// Text matches ends the whole search.
-							break;
+							// Moves on to the next object, so every matching label changes.
+							continue;
 						}
 					}
 
@@ -302,8 +301,8 @@ public class Util : UnityEngine.MonoBehaviour {
 	}
 	/// <summary>
 	/// sprite_name is a comma-terminated list, and an empty aname applies the rule to any scene.
-	/// Matching is by substring: with "btn_a,btn_b," the sprite "btn_b" matches, and so does a
-	/// sprite named "a", because "a," occurs inside the list.
+	/// Matching is by whole name: with "btn_a,btn_b," the sprite "btn_b" matches, and a sprite named
+	/// "a" does not.
 	/// </summary>
 	public static void hideByAnImgSprite(string aname,string sprite_name){
 		try{
@@ -314,7 +313,7 @@ public class Util : UnityEngine.MonoBehaviour {
 					if(img!=null){
 						Sprite s = img.sprite;
 						if(s!=null){
-							if(sprite_name.IndexOf(s.name+",")>=0){
+							if((","+sprite_name).IndexOf(","+s.name+",")>=0){
 								// Unlike hideByAnImg, every matching object is deactivated, not
 								// only the first.
 								go.SetActive(false);
@@ -394,7 +393,7 @@ public class Util : UnityEngine.MonoBehaviour {
 					if(img!=null){
 						Sprite s = img.sprite;
 						if(s!=null){
-							if(sprite_name.IndexOf(s.name+",")>=0){
+							if((","+sprite_name).IndexOf(","+s.name+",")>=0){
 								img.enabled=false;
 							}
 						}

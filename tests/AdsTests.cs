@@ -51,12 +51,12 @@ public class AdsTests : EngineTest {
 	}
 
 	[Fact]
-	public void NewAdsManagerShowsTheBannerOnceConnected() {
-		StartAdsManager();
-		ClearLog();
+	public void EachNewAdsManagerShowsTheBanner() {
+		new GameObject("Ads").AddComponent<AdsManager>();
+		EngineHost.RunFrame(0f);
 		Application.LoadLevel("Game");
 		new GameObject("Ads").AddComponent<AdsManager>();
-		Assert.Equal(new[] { "MyGet.showBan(1)" }, Lines);
+		Assert.Equal(new[] { "MyGet.showBan(1)", "MyGet.showBan(1)" }, Lines);
 	}
 
 	[Fact]

@@ -43,10 +43,12 @@ public abstract class EngineTest {
 		log.GetStringBuilder().Clear();
 	}
 
-	// The engine adds AdsManager to a scene object and runs a frame, so its Start connects.
-	protected static void StartAdsManager() {
+	// The engine adds AdsManager to a scene object and runs a frame, so its Start connects. The log
+	// starts after that.
+	protected void StartAdsManager() {
 		new GameObject("Ads").AddComponent<AdsManager>();
 		EngineHost.RunFrame(0f);
+		ClearLog();
 	}
 
 	protected static void RunSeconds(int seconds) {

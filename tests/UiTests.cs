@@ -139,11 +139,11 @@ public class UiTests : EngineTest {
 	}
 
 	[Fact]
-	public void SpriteListMatchesBySubstringOfCommaTerminatedNames() {
+	public void SpriteListMatchesWholeCommaTerminatedNames() {
 		GameObject a = Picture("A", null, "a");
 		GameObject btn = Picture("Btn", null, "btn");
 		Util.hideByAnImgSprite("", "btn_a,");
-		Assert.False(a.activeSelf);
+		Assert.True(a.activeSelf);
 		Assert.True(btn.activeSelf);
 	}
 }
