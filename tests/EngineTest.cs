@@ -43,8 +43,8 @@ public abstract class EngineTest {
 		log.GetStringBuilder().Clear();
 	}
 
-	// The engine adds AdsManager to a scene object and runs a frame, so its Start connects. The log
-	// starts after that.
+	// The engine adds AdsManager to a scene object and runs a frame, so it wakes, shows its banner and
+	// starts. The log starts after that.
 	protected void StartAdsManager() {
 		new GameObject("Ads").AddComponent<AdsManager>();
 		EngineHost.RunFrame(0f);
