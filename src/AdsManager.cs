@@ -18,10 +18,10 @@ public class AdsManager : MonoBehaviour{
 
 	public static bool isInvincible = false;
 
-	private static AndroidJavaObject _myclass = null;
+	private static AndroidJavaObject _bridge = null;
 
-	private static float dpxRatio1 = 0;
-	private static float dpxRatio2 = 0;
+	private static float fullscreenAdTimer = 0;
+	private static float bannerTimer = 0;
 
 	
 	public void ToggleBanner(bool showBanner){
@@ -62,51 +62,51 @@ public class AdsManager : MonoBehaviour{
 	public static void ShowBanner() {
 		try {
 
-			if (_myclass != null)
-				_myclass.CallStatic("showBan", new object[]{1});
+			if (_bridge != null)
+				_bridge.CallStatic("showBan", new object[]{1});
 
 		} catch (Exception e) {
 		}
-		dpxRatio2 = 0;
+		bannerTimer = 0;
 	}
 	
 	public static void ShowFullscreenAd1() {
 		try {
  
-			if (_myclass != null)
-				_myclass.CallStatic("showAd");
+			if (_bridge != null)
+				_bridge.CallStatic("showAd");
 		} catch (Exception e) {
 		}
-		dpxRatio1 = 0;
+		fullscreenAdTimer = 0;
 	}
 
 	public static void ShowFullscreenAd2() {
 		try {    
-			if (_myclass != null)
-				_myclass.CallStatic("viewJlVideo", "100");
+			if (_bridge != null)
+				_bridge.CallStatic("viewJlVideo", "100");
 		} catch(Exception e) {
 			Util.d("Error:" + e.Message);
 		}
-		dpxRatio1 = 0;
+		fullscreenAdTimer = 0;
 	}
 
 	public void TimeAd() {//240秒弹出一次全屏广告
-		dpxRatio1 += Time.deltaTime;
-		if (240f - dpxRatio1 <= 0) {
+		fullscreenAdTimer += Time.deltaTime;
+		if (240f - fullscreenAdTimer <= 0) {
 			ShowFullscreenAd1();
 		}
 		TimeAd1();
 	}
 	public void TimeAd1() {//360秒插入一次banner广告
-		dpxRatio2 += Time.deltaTime;
-		if (360f - dpxRatio2 <= 0) {
+		bannerTimer += Time.deltaTime;
+		if (360f - bannerTimer <= 0) {
 			ShowBanner();
 		}	
 	}
 	public static int getVideoStatus() {
 		try { 
-			if (_myclass != null)
-				return _myclass.CallStatic<int>("getShowAdStatus");
+			if (_bridge != null)
+				return _bridge.CallStatic<int>("getShowAdStatus");
 		} catch(Exception e) {
 		}
 		return 0; //默认0，不能看广告
@@ -131,7 +131,7 @@ public class AdsManager : MonoBehaviour{
 	// Use this for initialization
 	void Awake () {
 		try {
-			_myclass = new AndroidJavaClass("com.obterel.comms.MyGet");
+			_bridge = new AndroidJavaClass("com.obterel.comms.MyGet");
 		} catch (Exception e) {
 		}
 		ShowBanner();
@@ -142,7 +142,7 @@ public class AdsManager : MonoBehaviour{
 		AndroidJavaObject activity = playerClass.GetStatic<AndroidJavaObject>("currentActivity");
 		try {
 
-			_myclass = new AndroidJavaClass("com.obterel.comms.MyGet");
+			_bridge = new AndroidJavaClass("com.obterel.comms.MyGet");
 			isInvincible = activity.Call<bool>("isInvincible");
 
 		} catch (Exception e) {

@@ -25,9 +25,9 @@ public abstract class EngineTest {
 		MyGet.showAdStatus = 0;
 		MyGet.loginStatus = 0;
 		AdsManager.isInvincible = false;
-		SetAdsManagerStatic("_myclass", null);
-		SetAdsManagerStatic("dpxRatio1", 0f);
-		SetAdsManagerStatic("dpxRatio2", 0f);
+		SetAdsManagerStatic("_bridge", null);
+		SetAdsManagerStatic("fullscreenAdTimer", 0f);
+		SetAdsManagerStatic("bannerTimer", 0f);
 		Console.SetOut(log);
 	}
 
