@@ -50,20 +50,20 @@ public class Util : UnityEngine.MonoBehaviour {
 		foreach(GameObject go in UIs){
 			// A failure on one object is swallowed so the rest of the list is still logged.
 			try {
-				string d = Application.loadedLevelName +","+ go.name + "," + go.tag + ",";
+				string line = Application.loadedLevelName +","+ go.name + "," + go.tag + ",";
 				Text t = go.GetComponent<Text> ();
 				if (t != null) {
-					d += "text=" + t.text+",";
+					line += "text=" + t.text+",";
 				}
 				Image img = go.GetComponent<Image> ();
 				if (img != null) {
-					d += "image=" + img.name+",";
+					line += "image=" + img.name+",";
 					Sprite s = img.sprite;
 					if (s != null) {
-						d+= "spriteStr=" + s.name;
+						line+= "spriteStr=" + s.name;
 					}
 				}
-				fLog (d);
+				fLog (line);
 				// Each object's descendants are logged again, so a nested object appears once for
 				// itself and once under each ancestor.
 				showComs (go.transform,go.name);
@@ -78,18 +78,18 @@ public class Util : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public static void showComs(Transform transform,string fname){
 		try {
-			Transform[] UI1s1 = transform.GetComponentsInChildren<Transform>();
-			fLog(fname+":"+transform.tag+","+transform.name + "=" + UI1s1.Length);
-			for (int i = 0; i < UI1s1.Length; i++) {
-				string co_name = UI1s1 [i].gameObject.name;
-				Text teText = UI1s1 [i].GetComponent<Text> ();
+			Transform[] children = transform.GetComponentsInChildren<Transform>();
+			fLog(fname+":"+transform.tag+","+transform.name + "=" + children.Length);
+			for (int i = 0; i < children.Length; i++) {
+				string co_name = children [i].gameObject.name;
+				Text teText = children [i].GetComponent<Text> ();
 				if (teText != null) {
 					if (teText.text == "resume") {
 						teText.text = "恢复";
 					}
 					fLog(fname+":"+co_name+";"+teText.text);
 				} else {
-					fLog(fname+":"+co_name+";"+UI1s1 [i].tag);
+					fLog(fname+":"+co_name+";"+children [i].tag);
 				}
 			}
 		} catch (Exception e) {
@@ -105,7 +105,7 @@ public class Util : UnityEngine.MonoBehaviour {
 	*/
 	public static int setVal(bool isShow){
 		// Returns 1 when at least one label reads exactly "返回", otherwise 0.
-		int merry=0;
+		int result=0;
 		GameObject[] UIs = FindObjectsOfType (typeof(GameObject)) as GameObject[];
 		foreach(GameObject go in UIs){
 			try {
@@ -114,7 +114,7 @@ public class Util : UnityEngine.MonoBehaviour {
 					if(t.text =="ttt"){
 						t.text = "tt";
 					}else if(t.text =="返回"){
-						merry=1;
+						result=1;
 					}
 					fLog(Application.loadedLevelName+">>"+t.name+"="+t.text);
 				}
@@ -123,13 +123,13 @@ public class Util : UnityEngine.MonoBehaviour {
 				fLog("SetHdata Error:"+e.Message);
 			}
 		}
-		return merry;
+		return result;
 	}
 	/*
 	 * 根据显示状态全局修改某个指定的文字
 	 * */
 	public static bool setValByText(string checkText,string toText){
-		bool c = false;
+		bool changed = false;
 		try{
 			GameObject[] UIs = FindObjectsOfType (typeof(GameObject)) as GameObject[];
 			foreach(GameObject go in UIs){
@@ -138,7 +138,7 @@ public class Util : UnityEngine.MonoBehaviour {
 					if (t != null) {
 						if (t.text == checkText) {
 							t.text = toText;
-							c = true;
+							changed = true;
 							// Moves on to the next object, so every matching label changes.
 							continue;
 						}
@@ -148,13 +148,13 @@ public class Util : UnityEngine.MonoBehaviour {
 
 				}
 				try {
-					Transform[] UI1s1 = go.GetComponentsInChildren<Transform>();
-					for (int i = 0; i < UI1s1.Length; i++) {
-						Text teText = UI1s1 [i].GetComponent<Text> ();
+					Transform[] children = go.GetComponentsInChildren<Transform>();
+					for (int i = 0; i < children.Length; i++) {
+						Text teText = children [i].GetComponent<Text> ();
 						if (teText != null) {
 							if (teText.text == checkText) {
 								teText.text = toText;
-								c = true;
+								changed = true;
 								// This break leaves only the child loop. The scan moves on to the
 								// next object, so several labels can still change.
 								break;
@@ -168,17 +168,17 @@ public class Util : UnityEngine.MonoBehaviour {
 		}catch(Exception e){
 
 		}
-		return c;
+		return changed;
 	}
 
 	//修改一个组里多个值，显示广告情况动态修改值
 	public static void modifTe(Transform transform){
 		try {
 			// GetComponentsInChildren includes the root transform itself.
-			Transform[] UI1s1 = transform.GetComponentsInChildren<Transform>();
-			fLog(transform.name + "," + UI1s1.Length);
-			for (int i = 0; i < UI1s1.Length; i++) {
-				Text teText = UI1s1 [i].GetComponent<Text> ();
+			Transform[] children = transform.GetComponentsInChildren<Transform>();
+			fLog(transform.name + "," + children.Length);
+			for (int i = 0; i < children.Length; i++) {
+				Text teText = children [i].GetComponent<Text> ();
 				if (teText != null) {
 					if (teText.text == "resume") {
 						teText.text = "继  续";
@@ -346,12 +346,12 @@ public class Util : UnityEngine.MonoBehaviour {
 			} else {
 				msg += "no_text,";
 			}
-			Image s = co.GetComponent<Image>();
-			if (s != null) {
-				msg += "img={" + s.name + ",";
-				Sprite t1 = s.sprite;
-				if (t1 != null) {
-					msg += "sprite.name=" + t1.name + ",";
+			Image img = co.GetComponent<Image>();
+			if (img != null) {
+				msg += "img={" + img.name + ",";
+				Sprite s = img.sprite;
+				if (s != null) {
+					msg += "sprite.name=" + s.name + ",";
 				}
 				msg += "}";
 			} else {
@@ -416,10 +416,9 @@ public class Util : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public static void setTextByCom(Transform transform){
 		try{
-			Transform[] UI1s1 = transform.GetComponentsInChildren<Transform>();
-				for (int i = 0; i < UI1s1.Length; i++) {
-				string co_name=UI1s1 [i].gameObject.name;
-				Text teText = UI1s1 [i].GetComponent<Text> ();
+			Transform[] children = transform.GetComponentsInChildren<Transform>();
+				for (int i = 0; i < children.Length; i++) {
+				Text teText = children [i].GetComponent<Text> ();
 				if (teText != null) {
 					if(teText.text=="YES"){
 						teText.text="取消";
